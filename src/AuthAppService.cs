@@ -11,11 +11,7 @@ using SyZero.Util.Encrypt;
 using Template1.Template2.IApplication.Users;
 using Template1.Template2.IApplication.Users.Dto;
 
-using Template1.Template2.Repository;
-using Template1.Template2.Repository.Domain.Users;
-using Template1.Template2.Application.Sys.Helper;
 using Microsoft.Extensions.Options;
-using Template1.Template2.Repository.Options;
 using SyZero.Service;
 
 
@@ -64,7 +60,7 @@ namespace Template1.Template2.Application.Users
         //获取个人信息
         public Task<UserDto> GetUserInfo()
         {
-            return ApiClient.CallAsync<UserDto>($"/api/Users/UpdateUser",new { });
+            return ApiClient.CallAsync<UserDto>($"/api/Users/GetUser",new { });
         }
     }
 }
