@@ -27,7 +27,7 @@ namespace Template1.Template2.Application.Users
         public async Task<bool> GetVerificationCode(string phone)
         {
             // The phone goes in the query string, so the POST carries no body.
-            var result = await ApiClient.CallAsync<bool>($"/api/Validators/GetVerificationCode?phone={phone}",null, "POST");
+            var result = await ApiClient.CallAsync<bool>($"/api/Validators/GetVerificationCode?phone={System.Net.WebUtility.UrlEncode(phone)}",null, "POST");
             return result;
         }
         
